@@ -14,7 +14,7 @@ namespace BTSPracCourse.Maps.Samples {
 "\n  <xsl:template match=\"/\">\n    <xsl:apply-templates select=\"/ns0:NewsML\" />\n  </xsl:template>\n  <x" +
 "sl:template match=\"/ns0:NewsML\">\n    <ns0:NewsML>\n      <xsl:for-each select=\"NewsItem\">\n        <" +
 "xsl:variable name=\"var:v1\" select=\"userCSharp:LogicalEq(string(Identification/NewsIdentifier/ns0:Prov" +
-"iderId/text()) , &quot;&quot;CP&quot;&quot;)\" />\n        <xsl:if test=\"$var:v1\">\n          <NewsItem>\n       " +
+"iderId/text()) , &quot;CP&quot;)\" />\n        <xsl:if test=\"$var:v1\">\n          <NewsItem>\n       " +
 "     <Identification>\n              <NewsIdentifier>\n                <ns0:RevisionId>\n               " +
 "   <xsl:attribute name=\"PreviousRevision\">\n                    <xsl:text>0</xsl:text>\n              " +
 "    </xsl:attribute>\n                  <xsl:attribute name=\"Update\">\n                    <xsl:text" +

@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Xml.Linq;
+using BTSPracCourse.Maps.Samples;
+using Xunit;
+
+namespace BTSPracCourse.Tests
+{
+    public class MapTests
+    {
+        private static readonly string Maps = typeof(Schema1).Assembly.Location;
+
+        [Fact]
+        public void DrugPriceMapMarksUpTheFirstPriceThatIsSet()
+        {
+            var run = Programs.Host("map", Maps, "BTSPracCourse.Maps.Samples.GreenShieldToDrugPriceMap", Programs.Sample("Entries.xml"));
+
+            Assert.Equal(0, run.Code);
+            XElement prices = XElement.Parse(run.Out);
+            Assert.Equal(XName.Get("Prices", "http://www.ObdaVia.example/DrugPriceSchema"), prices.Name);
+            Assert.Equal(new[] { "02242963", "00559407", "02230711", "02248808" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("DIN_NBR")));
+            // provincial 10.00, manufacturer's 5.00, wholesale 2.50, and a provincial price that doesn't parse
+            Assert.Equal(new[] { "0012.0000", "0006.0000", "0003.0000", "0001.2000" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("NewAMT")));
+        }
+
+        [Fact]
+        public void NewsMLMapKeepsTheCPItemsOnlyWithARevisionId()
+        {
+            var run = Programs.Host("map", Maps, "BTSPracCourse.Maps.Samples.OutputNodesConditionalMap", Programs.Sample("NewsML.xml"));
+
+            Assert.Equal(0, run.Code);
+            XNamespace news = "http://www.ObdaVia.example/BTSPracCourseSchemas/NewsSchema";
+            XElement[] revisions = XElement.Parse(run.Out).Elements("NewsItem").Select(i => i.Element("Identification").Element("NewsIdentifier").Element(news + "RevisionId")).ToArray();
+            Assert.Equal(2, revisions.Length);
+            Assert.All(revisions, r => Assert.Equal("0N", (string)r.Attribute("PreviousRevision") + (string)r.Attribute("Update")));
+        }
+
+        [Fact]
+        public void DealsToFinanceMapGivesWhatItsStylesheetDefines()
+        {
+            var run = Programs.Host("map", Maps, "BTSPracCourse.Maps.Samples.Transform_DealsToFinance", Programs.Sample("DealsAggregate.xml"));
+
+            Assert.Equal(0, run.Code);
+            Assert.Equal("", run.Out.Trim());
+        }
+    }
+}
