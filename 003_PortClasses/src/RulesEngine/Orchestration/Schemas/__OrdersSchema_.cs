@@ -3,7 +3,7 @@ namespace BTSPracCourse.RulesEngine.Schemas {
     [Microsoft.XLANGs.BaseTypes.MessageTypeAttribute(((Microsoft.XLANGs.BaseTypes.EXLangSAccess)(1)), ((Microsoft.XLANGs.BaseTypes.EXLangSMessageInfo)(4)), "BTSPracCourse.RulesEngine.Schemas.OrdersSchema", new System.Type[] {
                 typeof(BTSPracCourse.RulesEngine.Schemas.OrdersSchema)}, new string[] {
                 "part"}, new System.Type[] {
-                typeof(BTSPracCourse.RulesEngine.Schemas.__BTSPracCourse_RulesEngine_Schemas_OrdersSchema__)}, 0, "http:/www.sampleauthor.example/BTSPracCourse.RulesEngine.Schemas.OrdersSchema#Order")]
+                typeof(BTSPracCourse.RulesEngine.Schemas.__BTSPracCourse_RulesEngine_Schemas_OrdersSchema__)}, 0, "http:/www.orders-sample.example/BTSPracCourse.RulesEngine.Schemas.OrdersSchema#Order")]
     public sealed class __messagetype_BTSPracCourse_RulesEngine_Schemas_OrdersSchema : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage {
         
         public BTSPracCourse.RulesEngine.Schemas.__BTSPracCourse_RulesEngine_Schemas_OrdersSchema__ part;
