@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Xunit;
 
@@ -15,6 +17,16 @@ namespace BTSPracCourse.Tests
         public static string Sample(string name)
         {
             return Path.Combine(Root, "samples", name);
+        }
+
+        // a loopback port that nothing listens on
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public static (int Code, string Out, string Error) Host(params string[] args)
