@@ -1,13 +1,12 @@
 using System.Linq;
 using System.Xml.Linq;
-using BTSPracCourse.Maps.Samples;
 using Xunit;
 
 namespace BTSPracCourse.Tests
 {
     public class MapTests
     {
-        private static readonly string Maps = typeof(Schema1).Assembly.Location;
+        private static readonly string Maps = Programs.Bin("BTSPracCourse.Maps.Samples.dll");
 
         [Fact]
         public void DrugPriceMapMarksUpTheFirstPriceThatIsSet()

@@ -1,4 +1,3 @@
-using BTSPracCourse.Maps.Samples;
 using Xunit;
 
 namespace BTSPracCourse.Tests
@@ -8,7 +7,7 @@ namespace BTSPracCourse.Tests
         [Fact]
         public void TestOrchRunsToCompletionTrackingCtorBeginThenCtorEnd()
         {
-            var run = Programs.Host("run", typeof(Schema1).Assembly.Location, "BTSPracCourse.Maps.Samples.TestOrch");
+            var run = Programs.Host("run", Programs.Bin("BTSPracCourse.Maps.Samples.dll"), "BTSPracCourse.Maps.Samples.TestOrch");
 
             Assert.Equal(0, run.Code);
             Assert.Equal(new[] { "CtorBegin at location 0", "CtorEnd at location 1", "BTSPracCourse.Maps.Samples.TestOrch completed" }, run.Out.Trim().Split('\n'));

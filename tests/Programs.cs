@@ -14,6 +14,12 @@ namespace BTSPracCourse.Tests
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
 
+        // a program or assembly of the build, as its users name it (not xunit's shadow copy)
+        public static string Bin(string file)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file);
+        }
+
         public static string Sample(string name)
         {
             return Path.Combine(Root, "samples", name);

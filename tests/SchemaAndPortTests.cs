@@ -1,13 +1,10 @@
-using BTSPracCourse.Orchestrations.Processor;
-using BTSPracCourse.RulesEngine.Schemas;
-using BTSPracCOurse.BAM.Sample;
 using Xunit;
 
 namespace BTSPracCourse.Tests
 {
     public class SchemaAndPortTests
     {
-        private static readonly string RulesEngine = typeof(OrdersSchema).Assembly.Location;
+        private static readonly string RulesEngine = Programs.Bin("BTSPracCourse.RulesEngine.Schemas.dll");
 
         [Fact]
         public void AValidOrderPassesItsSchema()
@@ -41,7 +38,7 @@ namespace BTSPracCourse.Tests
         [Fact]
         public void ADocumentOfAnotherTypeIsRefused()
         {
-            var run = Programs.Host("receive", typeof(InvoiceSchema).Assembly.Location, "BTSPracCOurse.BAM.Sample.__messagetype_BTSPracCOurse_BAM_Sample_InvoiceSchema", Programs.Sample("PurchaseOrder.xml"));
+            var run = Programs.Host("receive", Programs.Bin("RegistrationDemo.dll"), "BTSPracCOurse.BAM.Sample.__messagetype_BTSPracCOurse_BAM_Sample_InvoiceSchema", Programs.Sample("PurchaseOrder.xml"));
 
             Assert.Equal(1, run.Code);
             Assert.Contains("Refused: the document is http:/www.coursehost.example/BTSPracCourse#PurchaseOrder, not http:/www.coursehost.example/BTSPracCourse#Invoice", run.Error);
@@ -51,7 +48,7 @@ namespace BTSPracCourse.Tests
         [Fact]
         public void ARequestResponseOperationWaitsForItsResponseMessageType()
         {
-            var run = Programs.Host("receive", typeof(PortType_BTSMultiply).Assembly.Location, "BTSPracCourse.Orchestrations.Processor.PortType_BTSMultiply", "Operation_1", Programs.Sample("MultiplyRequest.xml"));
+            var run = Programs.Host("receive", Programs.Bin("BTSPracCourse.Orchestrations.Processor.dll"), "BTSPracCourse.Orchestrations.Processor.PortType_BTSMultiply", "Operation_1", Programs.Sample("MultiplyRequest.xml"));
 
             Assert.Equal(0, run.Code);
             Assert.Contains("operation Operation_1 (RequestResponse)", run.Out);

@@ -13,6 +13,7 @@ namespace HTTPSample
         {
             // Receive location
             string url ="http://integration-host.example/TimesheetHTTPInterface/BTSHTTPReceive.dll";
+            if (args.Length > 0) url = args[0];
 
             // Create XML 
             XmlDocument xmlDoc = new XmlDocument();
