@@ -33,6 +33,7 @@ namespace BTSPracCourse.Tests
             Assert.Equal(XName.Get("PO", "http://www.schemas.example/HTTPSample"), po.Name);
             Assert.Equal("A", (string)po.Element("Item"));
             Assert.Equal("250", (string)po.Element("Price"));
+            Directory.Delete(folder, true);
         }
 
         [Fact]
