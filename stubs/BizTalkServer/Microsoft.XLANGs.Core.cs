@@ -125,6 +125,7 @@ namespace Microsoft.XLANGs.Core
         // how far the segment's code has come; it runs on from there
         public int Progress { get; set; }
 
+        // nothing waits on a finished segment but its successor, which PredecessorDone runs
         public void SegmentDone()
         {
         }
