@@ -126,12 +126,15 @@ namespace BizTalkHost
                 throw new ArgumentException(port.GetType().FullName + " has no operation " + operation);
             }
             Console.WriteLine("Port type {0}, operation {1} ({2})", portType.FullName, info.Name, info.Flow);
-            int result = Receive(info.RequestType, document);
+            if (Receive(info.RequestType, document) != 0)
+            {
+                return 1;
+            }
             if (info.ResponseType != null)
             {
                 Console.WriteLine("Waiting for the response: message type {0} ({1})", info.ResponseType.FullName, MessageTypeOf(info.ResponseType));
             }
-            return result;
+            return 0;
         }
 
         // creates the message and loads the document into its part, if it is of the message's type
