@@ -143,9 +143,10 @@ namespace BizTalkHost
             XmlDocument content = new XmlDocument();
             content.Load(document);
             string received = content.DocumentElement.NamespaceURI + "#" + content.DocumentElement.LocalName;
-            if (received != MessageTypeOf(messageType))
+            string expected = MessageTypeOf(messageType);
+            if (received != expected)
             {
-                Console.Error.WriteLine("Refused: the document is {0}, not {1}", received, MessageTypeOf(messageType));
+                Console.Error.WriteLine("Refused: the document is {0}, not {1}", received, expected);
                 return 1;
             }
             XMessage message = (XMessage)Activator.CreateInstance(messageType, "msg", null);
