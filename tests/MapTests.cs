@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
@@ -16,9 +17,21 @@ namespace BTSPracCourse.Tests
             Assert.Equal(0, run.Code);
             XElement prices = XElement.Parse(run.Out);
             Assert.Equal(XName.Get("Prices", "http://www.ObdaVia.example/DrugPriceSchema"), prices.Name);
-            Assert.Equal(new[] { "02242963", "00559407", "02230711", "02248808" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("DIN_NBR")));
-            // provincial 10.00, manufacturer's 5.00, wholesale 2.50, and a provincial price that doesn't parse
-            Assert.Equal(new[] { "0012.0000", "0006.0000", "0003.0000", "0001.2000" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("NewAMT")));
+            Assert.Equal(new[] { "02242963", "00559407", "02230711" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("DIN_NBR")));
+            // provincial 10.00, manufacturer's 5.00, wholesale 2.50
+            Assert.Equal(new[] { "0012.0000", "0006.0000", "0003.0000" }, prices.Elements("DrugPrice").Select(p => (string)p.Element("NewAMT")));
+        }
+
+        [Fact]
+        public void DrugPriceMapFailsOnAPriceThatDoesNotParse()
+        {
+            string entries = Path.GetTempFileName();
+            File.WriteAllText(entries, File.ReadAllText(Programs.Sample("Entries.xml")).Replace("<PROVINCIAL_PRICE>10.00<", "<PROVINCIAL_PRICE>n/a<"));
+
+            var run = Programs.Host("map", Maps, "BTSPracCourse.Maps.Samples.GreenShieldToDrugPriceMap", entries);
+
+            Assert.NotEqual(0, run.Code);
+            Assert.DoesNotContain("NewAMT", run.Out);
         }
 
         [Fact]

@@ -28,6 +28,7 @@ namespace BTSPracCourse.Maps.Scripts
             catch (Exception exc)
             {
                 System.Diagnostics.Debug.WriteLine(exc.Message);
+                throw;
             }
 
             retVal = price * manMarkup;
