@@ -212,20 +212,20 @@ namespace BTSPracCourse.Maps.Samples {
         }
         
         public Microsoft.XLANGs.Core.StopConditions segment0(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Segment seg0 = _segments[0];
+            Microsoft.XLANGs.Core.Segment seg = _segments[0];
 
-            Microsoft.XLANGs.Core.Context segCtxt0 = (Microsoft.XLANGs.Core.Context)this._stateMgrs[0];
+            Microsoft.XLANGs.Core.Context segCtxt = (Microsoft.XLANGs.Core.Context)this._stateMgrs[0];
             __TestOrch_1 exceptContext_1 = ((__TestOrch_1 )_stateMgrs[1]);
-            __TestOrch_root_0 segCtxt_1 = ((__TestOrch_root_0 )_stateMgrs[0]);
+            __TestOrch_root_0 rootContext_0 = ((__TestOrch_root_0 )_stateMgrs[0]);
 
-            int progress = seg0.Progress;
+            int progress = seg.Progress;
             if (progress < 0 || progress > 4) {
                 return Microsoft.XLANGs.Core.StopConditions.Completed;
             }
 
             if (progress == 0) {
-                segCtxt0.PrologueCompleted = true;
-                if (!PostProgressInc(seg0, segCtxt0, 1)) {
+                segCtxt.PrologueCompleted = true;
+                if (!PostProgressInc(seg, segCtxt, 1)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
                 if ((((stopOn & Microsoft.XLANGs.Core.StopConditions.ProceedPastCall)) != Microsoft.XLANGs.Core.StopConditions.None)) {
@@ -236,59 +236,59 @@ namespace BTSPracCourse.Maps.Samples {
             if (progress <= 1) {
                 exceptContext_1 = new __TestOrch_1(this);
                 this._stateMgrs[1] = exceptContext_1;
-                if (!PostProgressInc(seg0, segCtxt0, 2)) {
+                if (!PostProgressInc(seg, segCtxt, 2)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
             }
 
             if (progress <= 2) {
-                segCtxt_1.StartContext(seg0, exceptContext_1);
-                if (!PostProgressInc(seg0, segCtxt0, 3)) {
+                rootContext_0.StartContext(seg, exceptContext_1);
+                if (!PostProgressInc(seg, segCtxt, 3)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
                 return Microsoft.XLANGs.Core.StopConditions.ContextDone;
             }
 
             if (progress == 3) {
-                if (!segCtxt_1.CleanupAndPrepareToCommit(seg0)) {
+                if (!rootContext_0.CleanupAndPrepareToCommit(seg)) {
                     return Microsoft.XLANGs.Core.StopConditions.ContextDone;
                 }
 
-                if (!PostProgressInc(seg0, segCtxt0, 4)) {
+                if (!PostProgressInc(seg, segCtxt, 4)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
             }
 
             exceptContext_1.Finally();
 
-            ServiceDone(seg0, (Microsoft.XLANGs.Core.Context)_stateMgrs[0]);
+            ServiceDone(seg, (Microsoft.XLANGs.Core.Context)_stateMgrs[0]);
 
-            segCtxt_1.OnCommit();
+            rootContext_0.OnCommit();
 
             return Microsoft.XLANGs.Core.StopConditions.Completed;
         }
         
         public Microsoft.XLANGs.Core.StopConditions segment1(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Segment seg0 = _segments[1];
+            Microsoft.XLANGs.Core.Segment seg = _segments[1];
 
-            Microsoft.XLANGs.Core.Context segCtxt0 = (Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
+            Microsoft.XLANGs.Core.Context segCtxt = (Microsoft.XLANGs.Core.Context)this._stateMgrs[1];
             __TestOrch_1 exceptContext_1 = ((__TestOrch_1 )_stateMgrs[1]);
-            __TestOrch_root_0 segCtxt_1 = ((__TestOrch_root_0 )_stateMgrs[0]);
+            __TestOrch_root_0 rootContext_0 = ((__TestOrch_root_0 )_stateMgrs[0]);
 
-            int progress = seg0.Progress;
+            int progress = seg.Progress;
             if (progress < 0 || progress > 5) {
                 return Microsoft.XLANGs.Core.StopConditions.Completed;
             }
 
             if (progress == 0) {
-                segCtxt0.PrologueCompleted = true;
-                if (!this.PostProgressInc(seg0, segCtxt0, 1)) {
+                segCtxt.PrologueCompleted = true;
+                if (!this.PostProgressInc(seg, segCtxt, 1)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
             }
 
             if (progress <= 1) {
-                if (!this.PreProgressInc(seg0, segCtxt0, 2)) {
+                if (!this.PreProgressInc(seg, segCtxt, 2)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
 
@@ -298,7 +298,7 @@ namespace BTSPracCourse.Maps.Samples {
             }
 
             if (progress <= 2) {
-                if (!this.PreProgressInc(seg0, segCtxt0, 3)) {
+                if (!this.PreProgressInc(seg, segCtxt, 3)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
 
@@ -308,24 +308,24 @@ namespace BTSPracCourse.Maps.Samples {
             }
 
             if (progress <= 3) {
-                if (!exceptContext_1.CleanupAndPrepareToCommit(seg0)) {
+                if (!exceptContext_1.CleanupAndPrepareToCommit(seg)) {
                     return Microsoft.XLANGs.Core.StopConditions.ContextDone;
                 }
 
-                if (!PostProgressInc(seg0, segCtxt0, 4)) {
+                if (!PostProgressInc(seg, segCtxt, 4)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
             }
 
             if (progress <= 4) {
-                if (!this.PreProgressInc(seg0, segCtxt0, 5)) {
+                if (!this.PreProgressInc(seg, segCtxt, 5)) {
                     return Microsoft.XLANGs.Core.StopConditions.MustRehydrateNow;
                 }
 
                 exceptContext_1.OnCommit();
             }
 
-            seg0.SegmentDone();
+            seg.SegmentDone();
             _segments[0].PredecessorDone(this);
 
             return Microsoft.XLANGs.Core.StopConditions.Completed;
