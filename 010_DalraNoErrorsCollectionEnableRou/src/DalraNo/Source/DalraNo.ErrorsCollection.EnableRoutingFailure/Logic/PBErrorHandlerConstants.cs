@@ -4,7 +4,7 @@ namespace DalraNo.ErrorsCollection.Logic
 {
     public class PBErrorHandlerConstants
     {
-        public static readonly string BizTalkSearrchStr1 = @"root\MicrosoftBizTalkServer";
+        public static readonly string BizTalkSearchStr1 = @"root\MicrosoftBizTalkServer";
         public static readonly string BizTalkSelectStr1 = "Select * from MSBTS_GroupSetting";
         public PBErrorHandlerConstants()
         {

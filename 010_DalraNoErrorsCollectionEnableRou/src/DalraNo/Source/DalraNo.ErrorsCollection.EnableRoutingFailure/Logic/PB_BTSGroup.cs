@@ -20,7 +20,7 @@ namespace DalraNo.ErrorsCollection.Logic
 
         #region Static properties
         #region PNames
-        public static readonly string PNNBamDBName = "BamDBName";
+        public static readonly string PNBamDBName = "BamDBName";
         public static readonly string PNBamDBServerName = "BamDBServerName";
         public static readonly string PNBizTalkAdministratorGroup = "BizTalkAdministratorGroup";
         public static readonly string PNCaption = "Caption";
@@ -77,7 +77,7 @@ namespace DalraNo.ErrorsCollection.Logic
             return ret;
         }
 
-        public List<string> GetRececivePortsList()
+        public List<string> GetReceivePortsList()
         {
             List<string> ret = new List<string>(this.Cat.ReceivePorts.Count);
             foreach (ReceivePort port in this.Cat.ReceivePorts)
@@ -128,7 +128,7 @@ namespace DalraNo.ErrorsCollection.Logic
             List<PB_BTSGroup> btsgroups = new List<PB_BTSGroup>();
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(PBErrorHandlerConstants.BizTalkSearrchStr1, PBErrorHandlerConstants.BizTalkSelectStr1);
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher(PBErrorHandlerConstants.BizTalkSearchStr1, PBErrorHandlerConstants.BizTalkSelectStr1);
                 foreach (ManagementObject btsrvr in searcher.Get())
                 {
                     PB_BTSGroup currentgroup = new PB_BTSGroup(btsrvr);
@@ -148,11 +148,11 @@ namespace DalraNo.ErrorsCollection.Logic
         {
             get
             {
-                return GetProperty(PNNBamDBName);
+                return GetProperty(PNBamDBName);
             }
             set
             {
-                SetProperty(PNNBamDBName, value);
+                SetProperty(PNBamDBName, value);
             }
         }
         public string BamDBServerName

@@ -8,7 +8,7 @@ namespace DalraNo.ErrorsCollection.Logic
     {
         #region Static Members
         public static readonly string BTSMgmtScope = @"root\MicrosoftBizTalkServer";
-        public static readonly string BasicQury = "Select * from {0} where {1}";
+        public static readonly string BasicQuery = "Select * from {0} where {1}";
         #endregion
 
         #region protected members
@@ -28,7 +28,7 @@ namespace DalraNo.ErrorsCollection.Logic
         {
             try
             {
-                string Query = string.Format(BasicQury, table, filter);
+                string Query = string.Format(BasicQuery, table, filter);
                 ManagementObjectSearcher Searcher = new ManagementObjectSearcher(BTSMgmtScope, Query);
                 foreach (ManagementObject tObj in Searcher.Get())
                 {
