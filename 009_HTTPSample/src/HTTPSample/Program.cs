@@ -50,9 +50,9 @@ namespace HTTPSample
 
                 // verify receive
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                string ss = string.Format("Result: {0}-  {1}", response.StatusCode, response.StatusDescription);
-                Debug.WriteLine(ss);
-                Console.WriteLine(ss);
+                string result = string.Format("Result: {0}-  {1}", response.StatusCode, response.StatusDescription);
+                Debug.WriteLine(result);
+                Console.WriteLine(result);
             }
             catch (WebException webEx)
             {
