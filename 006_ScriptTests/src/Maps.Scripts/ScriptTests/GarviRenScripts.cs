@@ -1,5 +1,4 @@
 using System;
-using BTSPracCourse.Maps.Scripts;
 
 namespace BTSPracCourse.Maps.Scripts
 {
@@ -38,8 +37,7 @@ namespace BTSPracCourse.Maps.Scripts
 
         private float GetManMarkup(string manfCode)
         {
-            float retVal = 0.2f;
-            return retVal;
+            return 0.2f;
         }
     }
 }
